@@ -36,11 +36,21 @@ namespace SVBrowserLib
         bool Browse([MarshalAs(UnmanagedType.BStr)] string OPCServer, [MarshalAs(UnmanagedType.BStr)] string SelectedItem);
     }
 
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    public interface _DSvBrowserEvents
+    {
+    }
+
+    [ComVisible(false)]
+    public interface _DSvBrowserEvents_Event
+    {
+    }
+
     /// <summary>
     /// CoClass lets callers write new SvBrowser(), which creates SvBrowserClass; the GUID matches
     /// the class so both resolve to one COM object.
     /// </summary>
-    [CoClass(typeof(SvBrowserClass)), Guid("D873EFB8-2A5D-4519-A362-71994A3A4FEA"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ComImport, CoClass(typeof(SvBrowserClass)), Guid("D873EFB8-2A5D-4519-A362-71994A3A4FEA"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public interface SvBrowser : _DSvBrowser, _DSvBrowserEvents_Event
     {
     }
