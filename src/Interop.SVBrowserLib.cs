@@ -47,10 +47,10 @@ namespace SVBrowserLib
     }
 
     /// <summary>
-    /// CoClass lets callers write new SvBrowser(), which creates SvBrowserClass; the GUID matches
-    /// the class so both resolve to one COM object.
+    /// CoClass lets callers write new SvBrowser(), which creates SvBrowserClass; the GUID is that
+    /// of the default interface, _DSvBrowser, which the control answers.
     /// </summary>
-    [ComImport, CoClass(typeof(SvBrowserClass)), Guid("D873EFB8-2A5D-4519-A362-71994A3A4FEA"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ComImport, CoClass(typeof(SvBrowserClass)), Guid("6927E367-3178-4C83-A922-B1ED2E938DC1"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public interface SvBrowser : _DSvBrowser, _DSvBrowserEvents_Event
     {
     }
